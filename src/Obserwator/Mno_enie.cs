@@ -1,0 +1,11 @@
+using ALVAVIK.WzorceOperacyjne;
+using System;
+namespace Obserwator;
+class Mnożenie : IObserwator
+{
+    public void Aktualizuj(object sender, WartośćZmienionaEventArgs e)
+    {
+        int a = e.Wartość;
+        Console.WriteLine($"{a} * 2 = {a*2}");
+    }
+}
