@@ -3,6 +3,11 @@ using System;
 namespace Obserwator;
 class Mnożenie : IObserwator
 {
+    public void Aktualizuj(int dzielna)
+    {
+        Aktualizuj(this, new WartośćZmienionaEventArgs() { Wartość = dzielna });
+    }
+
     public void Aktualizuj(object sender, WartośćZmienionaEventArgs e)
     {
         int a = e.Wartość;

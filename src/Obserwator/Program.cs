@@ -7,7 +7,7 @@ namespace Obserwator
         static void Main(string[] args)
         {
             // Inicjalizacja tematu obserwacji
-            var podmiot = new ALVAVIK.WzorceOperacyjne.Podmiot();
+            var podmiot = new ALVAVIK.WzorceOperacyjne.Podmiot(new Mnożenie());
             podmiot.ZmienionaWartość += Podmiot_ZmienionaWartość;
             podmiot.ZmieńWartość(9);
             Console.WriteLine();
